@@ -161,7 +161,7 @@ namespace IXVOTEC.TELVOZO.SearchObject
             string strConnectionString = TELVOZOBaseConfig.Instance.TELVOZOSdeDBConnString;
             string strSQL;
             strSQL = "Select SelRadius, BufferRadius,MaxSelNums ,OnlyOneYear,SelColor,LayerVisibleRequest from "
-              + ZipClassName.GetLayerFullName(EnumLayerName.t_TELVOZO_UserInterface) + " WHERE LoginID=@LoginID";
+              + ZipClassName.GetLayerFullName(EnumLayerName.SearchOptions) + " WHERE LoginID=@LoginID";
             using (SqlConnection conn = new SqlConnection(strConnectionString))
             {
                 conn.Open();

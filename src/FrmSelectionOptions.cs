@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using IXVOTEC.TELVOZO.MapLayerManager;
 using IXVOTEC.TELVOZO.ZipName;
 using IXVOTEC.TELVOZO.SystemConfig;
 namespace IXVOTEC.TELVOZO.SearchObject

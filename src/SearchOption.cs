@@ -7,7 +7,6 @@ using ESRI.ArcGIS.esriSystem;
 using IXVOTEC.TELVOZO.BaseCommandAndTool;
 using IXVOTEC.TELVOZO.ZipName;
 using IXVOTEC.TELVOZO.SystemConfig;
-using IXVOTEC.TELVOZO.MapLayerManager;
 
 namespace IXVOTEC.TELVOZO.SearchObject
 {

@@ -49,5 +49,19 @@ namespace IXVOTEC.TELVOZO.SearchObject
                 return SearchObjectRes.CmdReport;
             }
         }
+
+        /// <summary>
+        /// 统计最近一次查询结果：所在图层及图元个数
+        /// </summary>
+        public override void CreateMore()
+        {
+            if (SelectCollection.GetSelectionFeatures == null)
+            {
+                MessageBox.Show("当前选择集为空！操作无效!", "系统提示");
+                return;
+            }
+            MessageBox.Show("图层: " + SelectCollection.GetLayerBySelect.FeatureClass.AliasName
+                + "\n图元个数: " + SelectCollection.GetSelectionFeatures.Count, Caption);
+        }
     }
 }
