@@ -82,11 +82,11 @@ namespace IXVOTEC.TELVOZO.SearchObject
             m_ParentForm = ParentForm;
             m_strLoginID = loginID;
             // InitControl selects the first seam, which loads the layer lists before the options
-            // have been read from the database. Setting ChkVLayer afterwards in
-            // LoadInfoToStructFromDB reloads those lists whenever the checked state actually
-            // changes.
+            // have been read from the database. The lists are loaded again once they are read, so
+            // the target layer takes the options' selection colour.
             InitControl();
             LoadInfoToStructFromDB();    //从数据库加载查询选项
+            LoadLayersNameToCbo();
             this.Show((IWin32Window)ParentForm);
         }
         /// <summary>

@@ -94,7 +94,7 @@ namespace SearchObject.Tests
         [Fact]
         public void ResultWindowShowsFieldsSelectsChoosesFieldsSavesAndCloses()
         {
-            FrmSearchAnyOnOneLayer search = SearchPoints("Name LIKE 'P%'");
+            FrmSearchAnyOnOneLayer search = Search("Name LIKE 'P%'");
             Click(search, "BtnOutResult");
             FrmSearchResult result = Opened<FrmSearchResult>();
             ComboBox features = Find<ComboBox>(result, "CmbFeatures");

@@ -48,6 +48,9 @@ INSERT INTO B_Line VALUES (1, 'L1', 'LINESTRING (0 -5, 100 -5)');";
         protected const string Empty = "当前选择集为空！操作无效!";
         protected readonly MainForm Main;
         protected readonly AxMapControl MapControl;
+        private readonly Timer m_Watchdog = new Timer { Interval = 3000 };
+        private readonly List<string> m_Unanswered = new List<string>();
+        private HashSet<Form> m_ModalAtLastTick = new HashSet<Form>();
 
         protected UiTest()
         {
@@ -59,11 +62,26 @@ INSERT INTO B_Line VALUES (1, 'L1', 'LINESTRING (0 -5, 100 -5)');";
             Main = new MainForm();
             Main.Show();
             MapControl = Main.Controls.OfType<AxMapControl>().Single();
+            // A modal window that no test answers would hang the run: it is closed, and the test fails.
+            m_Watchdog.Tick += delegate
+            {
+                HashSet<Form> modal = new HashSet<Form>(Application.OpenForms.Cast<Form>().Where(f => f.Modal));
+                foreach (Form stuck in modal.Where(m_ModalAtLastTick.Contains))
+                {
+                    FieldInfo text = stuck.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    m_Unanswered.Add(text != null ? (string)text.GetValue(stuck) : stuck.Text);
+                    stuck.Close();
+                }
+                m_ModalAtLastTick = modal;
+            };
+            m_Watchdog.Start();
         }
 
         public void Dispose()
         {
+            m_Watchdog.Dispose();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+            Assert.True(m_Unanswered.Count == 0, "Unanswered: " + string.Join("; ", m_Unanswered));
         }
 
         protected static void Execute(string sql)
@@ -75,14 +93,17 @@ INSERT INTO B_Line VALUES (1, 'L1', 'LINESTRING (0 -5, 100 -5)');";
             }
         }
 
-        /// <summary>The rows of a query, each as its columns' text joined by '|'.</summary>
-        protected static List<string> Query(string sql)
+        /// <summary>The stored search options of the user's login, as "SelRadius|BufferRadius|...".</summary>
+        protected static List<string> StoredOptions()
         {
             List<string> rows = new List<string>();
             using (SqlConnection conn = new SqlConnection(TELVOZOBaseConfig.Instance.TELVOZOSdeDBConnString))
             {
                 conn.Open();
-                SqlDataReader reader = new SqlCommand(sql, conn).ExecuteReader();
+                SqlCommand cmd = new SqlCommand("SELECT SelRadius||'|'||BufferRadius||'|'||MaxSelNums||'|'||OnlyOneYear||'|'||SelColor||'|'||LayerVisibleRequest AS Row"
+                    + " FROM t_TELVOZO_SearchOptions WHERE LoginID=@LoginID", conn);
+                cmd.Parameters.AddWithValue("@LoginID", Environment.UserName);
+                SqlDataReader reader = cmd.ExecuteReader();
                 while (reader.Read()) rows.Add(reader["Row"].ToString());
             }
             return rows;
@@ -101,6 +122,17 @@ INSERT INTO B_Line VALUES (1, 'L1', 'LINESTRING (0 -5, 100 -5)');";
         protected static void Click(Control owner, string name)
         {
             Find<Button>(owner, name).PerformClick();
+        }
+
+        /// <summary>Answers the options dialog's colour button with a colour.</summary>
+        protected static void ChooseColour(Form options, Color colour)
+        {
+            ColorDialog colours = (ColorDialog)options.GetType().GetField("dlgColor", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(options);
+            Modal(() => Click(options, "BtnSelColor"), dialog =>
+            {
+                colours.Color = colour;
+                dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+            });
         }
 
         /// <summary>Clicks the main window's tool strip item of that name or text.</summary>
@@ -183,11 +215,15 @@ INSERT INTO B_Line VALUES (1, 'L1', 'LINESTRING (0 -5, 100 -5)');";
             return text;
         }
 
-        /// <summary>Opens the search on one layer from the start and runs a where clause typed into it.</summary>
-        protected FrmSearchAnyOnOneLayer SearchPoints(string where)
+        /// <summary>
+        /// Opens the search on one layer from the start and runs a where clause typed into it, on
+        /// the first seam's points or, with layer 1, its areas.
+        /// </summary>
+        protected FrmSearchAnyOnOneLayer Search(string where, int layer = 0)
         {
             Tool("查询任意图元");
             FrmSearchAnyOnOneLayer search = Opened<FrmSearchAnyOnOneLayer>();
+            Find<ComboBox>(search, "CmbLayersName").SelectedIndex = layer;
             Find<CheckBox>(search, "ChkLockSqltext").Checked = false;
             Find<RichTextBox>(search, "RTxtSql").Text = where;
             Click(search, "BtnSearch");
