@@ -52,7 +52,6 @@ namespace ESRI.ArcGIS.Controls
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (m_Map.LayerCount == 0) return;
             double scale, left, top;
             GetTransform(out scale, out left, out top);
             foreach (FeatureLayerClass layer in m_Map.FeatureLayers)
