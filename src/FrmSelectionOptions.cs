@@ -190,7 +190,7 @@ namespace IXVOTEC.TELVOZO.SearchObject
             // non-numeric text.
             if (!JudgeTheValidityOfInputBox())
                 return;
-            m_aSearchOption.BufferRadius = Convert.ToInt32(this.TxtBufferRadius.Text.Trim());
+            m_aSearchOption.BufferRadius = Convert.ToInt32(Convert.ToDouble(this.TxtBufferRadius.Text.Trim()));
             m_aSearchOption.DefaultMaxSelectionNumbers = Convert.ToInt32(this.TxtMaxSelNums.Text.Trim());
             m_aSearchOption.OnlyOnVisibleLayer = this.CmbVLayer.SelectedIndex;
             m_aSearchOption.OnOneLayer = this.ChkOnOneLayer.Checked;

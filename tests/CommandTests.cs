@@ -28,7 +28,7 @@ namespace SearchObject.Tests
             Modal(() => Tool("SelectionOptions"), options =>
             {
                 defaults = Shown(options);
-                Find<TextBox>(options, "TxtBufferRadius").Text = "25";
+                Find<TextBox>(options, "TxtBufferRadius").Text = "12.5";
                 Click(options, "BtnApply");
                 insertedRows = StoredOptions().Count;
                 Find<TextBox>(options, "TxtMaxSelNums").Text = "500";
@@ -37,7 +37,7 @@ namespace SearchObject.Tests
             });
             Assert.Equal(new[] { "50", "1000", "3", "0", Color.Cyan.ToArgb().ToString() }, defaults);
             Assert.Equal(1, insertedRows);
-            Assert.Equal(new[] { "3|25|500|0|" + Color.Red.ToArgb() + "|0" }, StoredOptions());
+            Assert.Equal(new[] { "3|12|500|0|" + Color.Red.ToArgb() + "|0" }, StoredOptions());
 
             Modal(() => Tool("SelectionOptions"), options =>
             {
@@ -46,7 +46,7 @@ namespace SearchObject.Tests
                 Click(options, "BtnReSet");
                 reset = Shown(options);
             });
-            Assert.Equal(new[] { "25", "500", "3", "0", Color.Red.ToArgb().ToString() }, reopened);
+            Assert.Equal(new[] { "12", "500", "3", "0", Color.Red.ToArgb().ToString() }, reopened);
             Assert.Equal(reopened, reset);
         }
 
