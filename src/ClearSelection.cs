@@ -16,6 +16,8 @@ namespace IXVOTEC.TELVOZO.SearchObject
     /// </summary>
     public class ClearSelection : BaseCommandAndTool.BaseCommand
     {
+        private int m_hBitmap;//工具图标的句柄
+
         public override string Name
         {
             get
@@ -46,8 +48,13 @@ namespace IXVOTEC.TELVOZO.SearchObject
             {
                 try
                 {
-                    // The handle is narrowed to Int32, the form the Bitmap property returns.
-                    return SearchObjectRes.ClearSelectionBmp.GetHbitmap().ToInt32();
+                    // The handle is made once and narrowed to Int32, the form the Bitmap property
+                    // returns.
+                    if (m_hBitmap == 0)
+                    {
+                        m_hBitmap = SearchObjectRes.ClearSelectionBmp.GetHbitmap().ToInt32();
+                    }
+                    return m_hBitmap;
                 }
                 catch
                 {

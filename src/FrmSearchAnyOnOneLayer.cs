@@ -23,6 +23,7 @@ namespace IXVOTEC.TELVOZO.SearchObject
         private CoalSeamInfo[] m_CoalSeamInfo;//采场信息映射数组
         private IArray m_pArrayLayersOfCurCoal;//当前采场的图层数组
         private IFeatureLayer m_Featlayer;//当前选择的图层
+        private IFeatureLayer m_FeatlayerLastTime;//最近一次查询结果集的图层
         private IArray m_pArrayFeatureSelected;//查询结果集
 #region 初始化
         public FrmSearchAnyOnOneLayer()
@@ -237,8 +238,16 @@ namespace IXVOTEC.TELVOZO.SearchObject
             if (CmbLayersName.Items.Count > 0)
             {
                 // Selecting the first layer fires CmbLayersName_SelectedIndexChanged, which loads
-                // its fields. An empty list leaves m_Featlayer at its previous value.
+                // its fields.
                 CmbLayersName.SelectedIndex = 0;
+            }
+            else
+            {
+                // An empty list leaves no layer chosen, so no fields or values are offered.
+                m_Featlayer = null;
+                CmbFieldsName.Items.Clear();
+                CmbValue.Items.Clear();
+                CmbValue.Text = "";
             }
         }
         //从SDE中获取当前选择煤层的所有矿体的名称
@@ -443,6 +452,11 @@ namespace IXVOTEC.TELVOZO.SearchObject
         //添加条件按钮事件
         private void BtnAddSql_Click(object sender, EventArgs e)
         {
+            // Without a layer there is no field to build a condition on.
+            if (m_Featlayer == null)
+            {
+                return;
+            }
             //如果在初始化查询语句添加运算符AND/OR操作
             //其中如果=的左边不为String类型的需要转化为String类型
             if (m_strSqlQuery == "")
@@ -548,10 +562,11 @@ namespace IXVOTEC.TELVOZO.SearchObject
         private void BtnSearch_Click(object sender, EventArgs e)
         {
             // m_FieldNameArr gets a new array whenever the layer's fields reload. Keeping this
-            // reference and the count preserves the columns of this result for the detail window,
-            // even if the layer or field mode changes later.
+            // reference, the count and the layer preserves this result for the row clicks and the
+            // detail window, even if the layer or field mode changes later.
             m_FieldNameArrLastTime = m_FieldNameArr;
             m_FieldCount = CmbFieldsName.Items.Count;
+            m_FeatlayerLastTime = m_Featlayer;
             BtnOutResult.Enabled = true;
             tlmZoomToFeature.Enabled = false;
             // Each search starts a fresh result array, so rows and features from an earlier search
@@ -635,12 +650,12 @@ namespace IXVOTEC.TELVOZO.SearchObject
             {
                 if (lvwSearchOut.SelectedIndices.Count > 0)
                 {
-                    FrmSearchResult.ExecuteSearchResult(m_pArrayFeatureSelected, lvwSearchOut.SelectedIndices[0], m_FieldNameArrLastTime, m_FieldCount, m_Featlayer, m_Map, m_ParentForm);
+                    FrmSearchResult.ExecuteSearchResult(m_pArrayFeatureSelected, lvwSearchOut.SelectedIndices[0], m_FieldNameArrLastTime, m_FieldCount, m_FeatlayerLastTime, m_Map, m_ParentForm);
                 }
                 else
                 {
                     // With no row selected, the detail window starts at the first result.
-                    FrmSearchResult.ExecuteSearchResult(m_pArrayFeatureSelected, 0, m_FieldNameArrLastTime, m_FieldCount, m_Featlayer, m_Map, m_ParentForm);
+                    FrmSearchResult.ExecuteSearchResult(m_pArrayFeatureSelected, 0, m_FieldNameArrLastTime, m_FieldCount, m_FeatlayerLastTime, m_Map, m_ParentForm);
                 }
             }
         }
@@ -663,8 +678,8 @@ namespace IXVOTEC.TELVOZO.SearchObject
                 m_Map.ClearSelection();
                 pAV.PartialRefresh(esriViewDrawPhase.esriViewGeoSelection, null, null);
                 pAV.PartialRefresh(esriViewDrawPhase.esriViewGeoSelection, null, null);
-                // Only the clicked feature stays selected on the map.
-                m_Map.SelectFeature(m_Featlayer, pActiveFeature);
+                // Only the clicked feature stays selected on the map, in the layer it was found in.
+                m_Map.SelectFeature(m_FeatlayerLastTime, pActiveFeature);
                 pAV.PartialRefresh(esriViewDrawPhase.esriViewGeoSelection, null, null);
             }
         }
@@ -695,9 +710,9 @@ namespace IXVOTEC.TELVOZO.SearchObject
                         CmbValue.Items.Add("NULL");
                         CmbValue.Items.Add("NOT NULL");
     
-                        if (CmbFieldsName.Items.Count > 0)
+                        if (CmbValue.Items.Count > 0)
                         {
-                            CmbFieldsName.SelectedIndex = 0;
+                            CmbValue.SelectedIndex = 0;
                         }
                         ;break;
                     }

@@ -38,6 +38,7 @@ namespace IXVOTEC.TELVOZO.SearchObject
         IArray m_pArrayForSearch;            //为空间拓扑查询，用来存储对比图层图元的数组
         IFeatureLayer m_Featlayer;
         IFeatureLayer m_FeatlayerSearched;
+        IFeatureLayer m_FeatlayerOfResult;          //查询结果所在的图层
         IArray m_pArrayFeatureSelected;             //查询结果选中FEATURE数组
         SearchOption m_aSearchOption;
         string[] m_FieldNameArr;           //图层的字段
@@ -352,6 +353,11 @@ namespace IXVOTEC.TELVOZO.SearchObject
                 CmbLayersName.SelectedIndex = 0;                //默认选择下拉菜单中第一个
                 cmbLayersNameSearch.SelectedIndex = 0;
             }
+            else
+            {
+                // No target layer is listed, so none stays chosen from an earlier list.
+                m_FeatlayerSearched = null;
+            }
         }
         /// <summary>
         /// 列表控件的初始化
@@ -406,7 +412,10 @@ namespace IXVOTEC.TELVOZO.SearchObject
         {
             m_aSearchOption = FrmSelectionOptions.SelectionOptionsSeting(m_strLoginID);
             IFeatureSelection pFTSelect = (IFeatureSelection)m_FeatlayerSearched;
-            pFTSelect.SelectionColor = MapLayerAOUtil.ConvertDotNetColorToEsriColor(Color.FromArgb(m_aSearchOption.SelectionColor));
+            if (pFTSelect != null)
+            {
+                pFTSelect.SelectionColor = MapLayerAOUtil.ConvertDotNetColorToEsriColor(Color.FromArgb(m_aSearchOption.SelectionColor));
+            }
             // The same 0-means-visible rule used when loading from the database.
             if (m_aSearchOption.OnlyOnVisibleLayer == 0)
             {
@@ -438,8 +447,15 @@ namespace IXVOTEC.TELVOZO.SearchObject
 
         private void btnSearchOut_Click(object sender, EventArgs e)
         {
+            // With no target layer listed there is nothing to search.
+            if (m_FeatlayerSearched == null)
+            {
+                return;
+            }
             this.btnSearchOut.Enabled = false;
             m_pArrayFeatureSelected = new ArrayClass();     //存储选择的FeatureArray
+            // The rows keep their layer, even if another target layer is chosen later.
+            m_FeatlayerOfResult = m_FeatlayerSearched;
             lvwSearchOut.Items.Clear();
             AddHeaderToLv();       //创建列
             IFeature pFeatToSearch;
@@ -520,7 +536,7 @@ namespace IXVOTEC.TELVOZO.SearchObject
                     FrmSearchResult.ExecuteSearchResult(m_pArrayFeatureSelected,
                         lvwSearchOut.SelectedIndices[0],
                         m_FieldNameArr, m_FieldNameArr.Length,
-                        m_FeatlayerSearched, m_Map,
+                        m_FeatlayerOfResult, m_Map,
                         m_ParentForm);
                 }
                 else
@@ -528,7 +544,7 @@ namespace IXVOTEC.TELVOZO.SearchObject
                     FrmSearchResult.ExecuteSearchResult(m_pArrayFeatureSelected,
                         0,
                         m_FieldNameArr, m_FieldNameArr.Length,
-                        m_FeatlayerSearched, m_Map,
+                        m_FeatlayerOfResult, m_Map,
                         m_ParentForm);
                 }
             }
@@ -553,7 +569,7 @@ namespace IXVOTEC.TELVOZO.SearchObject
                 m_Map.ClearSelection();
                 pAV.PartialRefresh(esriViewDrawPhase.esriViewGeography, null, null);
                 pAV.PartialRefresh(esriViewDrawPhase.esriViewGeography, null, null);
-                m_Map.SelectFeature(m_FeatlayerSearched, pFeatSelect);
+                m_Map.SelectFeature(m_FeatlayerOfResult, pFeatSelect);
                 pAV.PartialRefresh(esriViewDrawPhase.esriViewGeography, null, null);
             }
 

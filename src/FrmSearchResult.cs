@@ -120,6 +120,11 @@ namespace IXVOTEC.TELVOZO.SearchObject
         private void AddFeatureInfoToLvw()
         {
             LvwFeatureProperty.Items.Clear();
+            // Text typed into the combo that names no feature leaves no item selected.
+            if (this.CmbFeatures.SelectedIndex < 0)
+            {
+                return;
+            }
 
             // The combo index is used as the array position, so the combo's items must stay in the
             // same order as m_ArrayFeature; LoadFeaturesIntoCbo keeps that by adding one item per

@@ -33,11 +33,13 @@ namespace IXVOTEC.TELVOZO.SearchObject
         /// </summary>
         public static string[][] SelectableLayersSetting(string[][] SelectableLayer)
         {
-            FrmSetSelectableLayers frm = new FrmSetSelectableLayers();
-            frm.m_SelectableLayer = SelectableLayer;
-            frm.AddCoalNameToCbo();
-            frm.ShowDialog();
-            return frm.m_SelectableLayer;
+            using (FrmSetSelectableLayers frm = new FrmSetSelectableLayers())
+            {
+                frm.m_SelectableLayer = SelectableLayer;
+                frm.AddCoalNameToCbo();
+                frm.ShowDialog();
+                return frm.m_SelectableLayer;
+            }
         }
 
         #endregion

@@ -112,8 +112,15 @@ namespace SearchObject.Tests
             Tool("查询任意图元");
             FrmSearchAnyOnOneLayer search = Opened<FrmSearchAnyOnOneLayer>();
             Assert.Empty(Find<ComboBox>(search, "CmbLayersName").Items);
+            Click(search, "BtnAddSql");
             Find<ComboBox>(search, "CmbCoalseamsName").SelectedIndex = 1;
             Assert.Equal(new[] { "二号点" }, Find<ComboBox>(search, "CmbLayersName").Items.Cast<string>());
+
+            Tool("拓扑查询");
+            FrmSearchBySpatialTopology topo = Opened<FrmSearchBySpatialTopology>();
+            Click(topo, "btnSearchOut");
+            Assert.True(Find<Button>(topo, "btnSearchOut").Enabled);
+            Modal(() => Click(topo, "btnSearchOptionSetting"), options => Click(options, "BtnApply"));
         }
 
         [Fact]

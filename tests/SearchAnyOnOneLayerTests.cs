@@ -27,14 +27,18 @@ namespace SearchObject.Tests
             Assert.Same(Layer("S1_Point"), SelectCollection.GetLayerBySelect);
             Assert.Equal(new[] { 1 }, Oids(SelectCollection.GetSelectionFeatures));
 
+            Find<ComboBox>(search, "CmbLayersName").SelectedIndex = 1;
             ClickRow(list, 0);
             Assert.Equal(new[] { 1 }, Selected(Layer("S1_Point")));
+            Assert.Empty(Selected(Layer("S1_Area")));
             list.ContextMenuStrip.Items["tlmZoomToFeature"].PerformClick();
             IActiveView view = MapControl.ActiveView;
             Assert.Equal(new[] { 0.0, 20.0 }, new[] { view.Extent.XMin, view.Extent.XMax });
 
             Click(search, "BtnOutResult");
             Assert.Equal(new object[] { "P1" }, Find<ComboBox>(Opened<FrmSearchResult>(), "CmbFeatures").Items.Cast<object>());
+            Assert.Equal(new[] { 1 }, Selected(Layer("S1_Point")));
+            Assert.Empty(Selected(Layer("S1_Area")));
             Click(search, "BtnExit");
             Assert.Empty(Selected(Layer("S1_Point")));
             Assert.True(search.IsDisposed);
@@ -57,12 +61,12 @@ namespace SearchObject.Tests
             value.Text = "钻孔";
             Click(search, "BtnAddSql");
             connector.Text = "AND";
-            field.SelectedIndex = 0;
             compare.Text = "IS";
             Assert.Equal(new[] { "NULL", "NOT NULL" }, value.Items.Cast<string>());
+            Assert.Equal("NULL", value.Text);
             value.Text = "NOT NULL";
             Click(search, "BtnAddSql");
-            Assert.Equal("Name LIKE '%Q''3%' OR Kind='7' AND Name IS NOT NULL", Find<RichTextBox>(search, "RTxtSql").Text);
+            Assert.Equal("Name LIKE '%Q''3%' OR Kind='7' AND Kind IS NOT NULL", Find<RichTextBox>(search, "RTxtSql").Text);
 
             Click(search, "BtnSearch");
             Assert.Equal(new[] { "P1", "Q'3", "P4" }, Column(Find<ListView>(search, "lvwSearchOut"), 0));
@@ -102,6 +106,8 @@ namespace SearchObject.Tests
             Assert.Equal(new object[] { "P1", "P2", "P4" }, features.Items.Cast<object>());
             Assert.Equal(new[] { 1 }, Selected(Layer("S1_Point")));
 
+            features.SelectedIndex = -1;
+            Assert.Empty(fields.Items);
             features.SelectedIndex = 2;
             Assert.Equal(new[] { 4 }, Selected(Layer("S1_Point")));
             Assert.Equal(new[] { "Name", "Kind" }, Column(fields, 0));

@@ -41,10 +41,13 @@ namespace SearchObject.Tests
             Assert.Same(Layer("S1_Point"), SelectCollection.GetLayerBySelect);
             Assert.Equal(new[] { 1, 2 }, Oids(SelectCollection.GetSelectionFeatures));
 
+            Find<ComboBox>(topo, "cmbLayersNameSearch").SelectedIndex = 1;
             ClickRow(Find<ListView>(topo, "lvwSearchOut"), 1);
             Assert.Equal(new[] { 2 }, Selected(Layer("S1_Point")));
             Click(topo, "btnOutPut");
             Assert.Equal("P2", Find<ComboBox>(Opened<FrmSearchResult>(), "CmbFeatures").Text);
+            Assert.Equal(new[] { 2 }, Selected(Layer("S1_Point")));
+            Assert.Empty(Selected(Layer("S1_Area")));
 
             Modal(() => Click(topo, "btnSetSelectableLayer"), dialog =>
             {
