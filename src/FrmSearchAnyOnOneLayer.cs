@@ -300,7 +300,7 @@ namespace IXVOTEC.TELVOZO.SearchObject
         private void TViewSearchOut_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             //弹出属性查询结果窗体
-            IXVOTEC.TELVOZO.SearchObject.FrmSearchResult frmResult = new IXVOTEC.TELVOZO.SearchObject.FrmSearchResult();
+            FrmSearchResult frmResult = new FrmSearchResult();
             frmResult.Show(this);
 
         }
@@ -356,10 +356,9 @@ namespace IXVOTEC.TELVOZO.SearchObject
                 SelectCollection.GetLayerBySelect = null;
                 return;
             }
-            IFeatureLayer pFLayer = m_Featlayer;
-            IFeatureClass pFClass = pFLayer.FeatureClass;
+            IFeatureClass pFClass = m_Featlayer.FeatureClass;
             IQueryFilter pQFilter = new QueryFilterClass();
-            String strFName = m_FieldNameArr[CmbFieldsName.SelectedIndex].ToString();
+            String strFName = m_FieldNameArr[CmbFieldsName.SelectedIndex];
             IFeatureCursor pFCursor;
             try
             {
@@ -385,7 +384,7 @@ namespace IXVOTEC.TELVOZO.SearchObject
                 {
                     try
                     {
-                        strFValue = Convert.ToString(FeatureLayerFieldInfoManager.ZipFieldName.GetFeatureFieldValue(pFeature,strFName));
+                        strFValue = FeatureLayerFieldInfoManager.ZipFieldName.GetFeatureFieldValue(pFeature,strFName);
                     }
                     catch
                     {

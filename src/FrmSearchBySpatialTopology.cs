@@ -167,7 +167,7 @@ namespace IXVOTEC.TELVOZO.SearchObject
             {
                 conn.Open();
                 SqlCommand cmd = new SqlCommand(strSQL, conn);      //查询当前用户的查询选项
-                cmd.Parameters.AddWithValue("@LoginID", (object)m_strLoginID ?? string.Empty);
+                cmd.Parameters.AddWithValue("@LoginID", m_strLoginID ?? string.Empty);
                 SqlDataReader myreader = cmd.ExecuteReader();    //返回数据库表里的记录集合（表）
                 if (myreader.Read())
                 {
@@ -273,7 +273,7 @@ namespace IXVOTEC.TELVOZO.SearchObject
                 {
                     for (int i = 0; i < m_SelectableLayer[CmbCoalseamsName.SelectedIndex].Length; i++)
                     {
-                        ESRI.ArcGIS.Carto.IFeatureLayer pFeatLayer = MapLayerAOUtil.FindFeatureLayerByNameFromMap(m_Map, (string)m_SelectableLayer[CmbCoalseamsName.SelectedIndex][i]);
+                        ESRI.ArcGIS.Carto.IFeatureLayer pFeatLayer = MapLayerAOUtil.FindFeatureLayerByNameFromMap(m_Map, m_SelectableLayer[CmbCoalseamsName.SelectedIndex][i]);
                         if (pFeatLayer != null)
                         {
                             if (ChkVLayer.Checked)

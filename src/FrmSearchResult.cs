@@ -189,7 +189,7 @@ namespace IXVOTEC.TELVOZO.SearchObject
                         // Each line is the field alias padded to 25 characters, then five spaces,
                         // then the value; an alias longer than 25 characters shifts the value
                         // column right.
-                        sw.WriteLine((LvwFeatureProperty.Items[i].Text).PadRight(25) + " " + " " + " " + " " + " " + LvwFeatureProperty.Items[i].SubItems[1].Text);
+                        sw.WriteLine(LvwFeatureProperty.Items[i].Text.PadRight(25) + "     " + LvwFeatureProperty.Items[i].SubItems[1].Text);
                     }
                     sw.Flush();
                 }

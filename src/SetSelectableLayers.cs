@@ -60,7 +60,7 @@ namespace IXVOTEC.TELVOZO.SearchObject
                     m_SelectableLayerName = SelectCollection.SelectableLayer;
                     // The current SelectCollection setting is passed in, and the dialog's result
                     // replaces the field that GetSelectableLayers exposes.
-                    m_SelectableLayerName =(string[][]) FrmSetSelectableLayers.SelectableLayersSetting(m_SelectableLayerName);
+                    m_SelectableLayerName = FrmSetSelectableLayers.SelectableLayersSetting(m_SelectableLayerName);
                 }
             }
             catch (Exception uu)

@@ -48,7 +48,7 @@ namespace IXVOTEC.TELVOZO.SearchObject
             IQueryFilter pFilter = new QueryFilterClass();
             pFilter.WhereClause = str;
 
-            IFeatureLayer pFeatureLayer = (IFeatureLayer)SelectCollection.GetLayerBySelect;
+            IFeatureLayer pFeatureLayer = SelectCollection.GetLayerBySelect;
 
             // The map selection is cleared before the search. The result is stored only in
             // SelectCollection, not as a map selection.
