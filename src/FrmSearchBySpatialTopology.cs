@@ -462,7 +462,7 @@ namespace IXVOTEC.TELVOZO.SearchObject
             ITopologicalOperator pTopOp;
             IGeometry pGeoRadius;
             IFeatureCursor pFCresult;
-            ISpatialFilter pSpaFiter;
+            ISpatialFilter pSpaFilter;
             ListViewItem item;
             for (int i = 0; i < chklstFeature.CheckedItems.Count; i++)
             {
@@ -471,7 +471,7 @@ namespace IXVOTEC.TELVOZO.SearchObject
                 // order that their names go into chklstFeature through AddstrFeatureNameToChklst.
                 // Both are emptied together when the source layer changes.
                 pFeatToSearch = (IFeature)m_pArrayForSearch.get_Element(chklstFeature.CheckedIndices[i]);
-                pSpaFiter = new SpatialFilterClass();
+                pSpaFilter = new SpatialFilterClass();
                 // The source shape is buffered by BufferRadius from the search options, in the
                 // units of the shape's spatial reference. ShapeCopy is used so that the stored
                 // feature geometry is not changed.
@@ -479,14 +479,14 @@ namespace IXVOTEC.TELVOZO.SearchObject
                 {
                     pTopOp = (ITopologicalOperator)pFeatToSearch.ShapeCopy;
                     pGeoRadius = pTopOp.Buffer(m_aSearchOption.BufferRadius);
-                    pSpaFiter.Geometry = pGeoRadius;       //创建过滤器
+                    pSpaFilter.Geometry = pGeoRadius;       //创建过滤器
                 }
                 else
                 {
-                    pSpaFiter.Geometry = pFeatToSearch.ShapeCopy;   //创建过滤器
+                    pSpaFilter.Geometry = pFeatToSearch.ShapeCopy;   //创建过滤器
                 }
-                pSpaFiter.SpatialRel = GetSpatialRelFromCbo();
-                pFCresult = m_FeatlayerSearched.Search(pSpaFiter, false);
+                pSpaFilter.SpatialRel = GetSpatialRelFromCbo();
+                pFCresult = m_FeatlayerSearched.Search(pSpaFilter, false);
                 IFeature pFeatureout;
                 pFeatureout = pFCresult.NextFeature();
                 while (pFeatureout != null)

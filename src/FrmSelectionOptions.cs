@@ -54,46 +54,46 @@ namespace IXVOTEC.TELVOZO.SearchObject
                 // A null login ID is sent as the empty string, so the parameter always carries a
                 // value.
                 aSqlCmd.Parameters.AddWithValue("@LoginID", m_strLoginID ?? string.Empty);
-                SqlDataReader aSqlSearOption = aSqlCmd.ExecuteReader();
-                if (aSqlSearOption.Read())
+                SqlDataReader aSqlReader = aSqlCmd.ExecuteReader();
+                if (aSqlReader.Read())
                 {
                     // Each column is applied only when it is not NULL. A NULL column keeps the
                     // value already in the control and leaves the matching option at the
                     // SearchOption default.
-                    if (!aSqlSearOption.IsDBNull(1))
+                    if (!aSqlReader.IsDBNull(1))
                     {
-                        this.TxtBufferRadius.Text = aSqlSearOption["BufferRadius"].ToString();
-                        m_aSearchOption.BufferRadius = Convert.ToInt32(aSqlSearOption["BufferRadius"]);
+                        this.TxtBufferRadius.Text = aSqlReader["BufferRadius"].ToString();
+                        m_aSearchOption.BufferRadius = Convert.ToInt32(aSqlReader["BufferRadius"]);
                     }
-                    if (!aSqlSearOption.IsDBNull(2))
+                    if (!aSqlReader.IsDBNull(2))
                     {
-                        this.TxtMaxSelNums.Text = aSqlSearOption["MaxSelNums"].ToString();
-                        m_aSearchOption.DefaultMaxSelectionNumbers = Convert.ToInt32(aSqlSearOption["MaxSelNums"]);
+                        this.TxtMaxSelNums.Text = aSqlReader["MaxSelNums"].ToString();
+                        m_aSearchOption.DefaultMaxSelectionNumbers = Convert.ToInt32(aSqlReader["MaxSelNums"]);
                     }
-                    if (!aSqlSearOption.IsDBNull(0))
+                    if (!aSqlReader.IsDBNull(0))
                     {
-                        this.TxtSelRadius.Text = aSqlSearOption["SelRadius"].ToString();
-                        m_aSearchOption.SelectionRadius = Convert.ToInt32(aSqlSearOption["SelRadius"]);
+                        this.TxtSelRadius.Text = aSqlReader["SelRadius"].ToString();
+                        m_aSearchOption.SelectionRadius = Convert.ToInt32(aSqlReader["SelRadius"]);
                     }
-                    if (!aSqlSearOption.IsDBNull(5))
+                    if (!aSqlReader.IsDBNull(5))
                     {
                         // Setting the text, index and check state here fires the change handlers,
                         // which enable Apply and Reset even though nothing has been edited yet.
-                        this.CmbVLayer.SelectedIndex = Convert.ToInt32(aSqlSearOption["LayerVisibleRequest"]);
-                        m_aSearchOption.OnlyOnVisibleLayer = Convert.ToInt32(aSqlSearOption["LayerVisibleRequest"]);
+                        this.CmbVLayer.SelectedIndex = Convert.ToInt32(aSqlReader["LayerVisibleRequest"]);
+                        m_aSearchOption.OnlyOnVisibleLayer = Convert.ToInt32(aSqlReader["LayerVisibleRequest"]);
                     }
-                    if (!aSqlSearOption.IsDBNull(3))
+                    if (!aSqlReader.IsDBNull(3))
                     {
-                        this.ChkOnOneLayer.Checked = Convert.ToBoolean(aSqlSearOption["OnlyOneYear"]);
-                        m_aSearchOption.OnOneLayer = Convert.ToBoolean(aSqlSearOption["OnlyOneYear"]);
+                        this.ChkOnOneLayer.Checked = Convert.ToBoolean(aSqlReader["OnlyOneYear"]);
+                        m_aSearchOption.OnOneLayer = Convert.ToBoolean(aSqlReader["OnlyOneYear"]);
                     }
-                    if (!aSqlSearOption.IsDBNull(4))
+                    if (!aSqlReader.IsDBNull(4))
                     {
                         // The colour is stored as the signed 32-bit value from Color.ToArgb. For
                         // example, Cyan is 0xFF00FFFF, which is stored as -16711681 and restored
                         // with FromArgb.
-                        this.LabSelColor.BackColor = Color.FromArgb(Convert.ToInt32(aSqlSearOption["SelColor"]));
-                        m_aSearchOption.SelectionColor = Convert.ToInt32(aSqlSearOption["SelColor"]);
+                        this.LabSelColor.BackColor = Color.FromArgb(Convert.ToInt32(aSqlReader["SelColor"]));
+                        m_aSearchOption.SelectionColor = Convert.ToInt32(aSqlReader["SelColor"]);
                     }
                     // This flag decides whether Apply issues an UPDATE or an INSERT for this
                     // login.
@@ -199,7 +199,7 @@ namespace IXVOTEC.TELVOZO.SearchObject
 
             SqlCommand aSqlCmd;
             string strConnectionDB = TELVOZOBaseConfig.Instance.TELVOZOSdeDBConnString;
-            string strSqlInset = "Insert Into " + ZipClassName.GetLayerFullName(EnumLayerName.SearchOptions) + "(LoginID,SelRadius, BufferRadius,MaxSelNums ,OnlyOneYear,SelColor,LayerVisibleRequest) Values(@LoginID,@SelRadius,@BufferRadius,@MaxSelNums,@OnlyOneYear,@SelColor,@LayerVisibleRequest)";
+            string strSqlInsert = "Insert Into " + ZipClassName.GetLayerFullName(EnumLayerName.SearchOptions) + "(LoginID,SelRadius, BufferRadius,MaxSelNums ,OnlyOneYear,SelColor,LayerVisibleRequest) Values(@LoginID,@SelRadius,@BufferRadius,@MaxSelNums,@OnlyOneYear,@SelColor,@LayerVisibleRequest)";
             string strSqlUpdate = "UpDate " + ZipClassName.GetLayerFullName(EnumLayerName.SearchOptions) + " Set SelRadius=@SelRadius,BufferRadius=@BufferRadius,MaxSelNums=@MaxSelNums,LayerVisibleRequest=@LayerVisibleRequest,OnlyOneYear=@OnlyOneYear,SelColor=@SelColor WHERE LoginID=@LoginID";
             using (SqlConnection aSqlConn = new SqlConnection(strConnectionDB))
             {
@@ -210,7 +210,7 @@ namespace IXVOTEC.TELVOZO.SearchObject
                 }
                 else
                 {
-                    aSqlCmd = new SqlCommand(strSqlInset, aSqlConn);
+                    aSqlCmd = new SqlCommand(strSqlInsert, aSqlConn);
                     // After the first insert, later Apply clicks in this dialog update the same
                     // row instead of inserting it again.
                     m_IsExistInDB = true;

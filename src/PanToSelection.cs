@@ -172,10 +172,10 @@ namespace IXVOTEC.TELVOZO.SearchObject
                         // selected feature.
                         pTopologicalOperator.ConstructUnion((IEnumGeometry)pGeometryColl);
 
-                        IEnvelope pEnvelpoe = pUnionPolygon.Envelope; //显示选择集中对象
+                        IEnvelope pUnionEnvelope = pUnionPolygon.Envelope; //显示选择集中对象
                         IActiveView pActiveView = (IActiveView)m_pMap;
                         // The view extent is set to that envelope, which zooms as well as pans.
-                        pActiveView.Extent = pEnvelpoe;
+                        pActiveView.Extent = pUnionEnvelope;
 
     
                         pActiveView.Refresh();

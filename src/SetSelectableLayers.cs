@@ -63,11 +63,11 @@ namespace IXVOTEC.TELVOZO.SearchObject
                     m_SelectableLayerName = FrmSetSelectableLayers.SelectableLayersSetting(m_SelectableLayerName);
                 }
             }
-            catch (Exception uu)
+            catch (Exception ex)
             {
                 // Errors from the settings dialog are shown to the user instead of being thrown
                 // back to the toolbar.
-                MessageBox.Show(uu.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
